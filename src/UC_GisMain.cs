@@ -15,6 +15,7 @@ using Client.GIS.model;
 using DevComponents.DotNetBar;
 using Client.CommUI;
 using Client.Comm.Language;
+using VideoEnum = Client.Comm.VideoEnum;
 namespace Client.GIS
 {
     [ComVisible(true)]
@@ -52,7 +53,7 @@ namespace Client.GIS
         /// 运行JS
         /// </summary>
         /// <param name="method"></param>
-        public object RunJavaScript(string sFunctionName, object[] inputParams )
+        public object RunJavaScript(string sFunctionName, params object[] inputParams )
         {
             try
             {

@@ -25,6 +25,9 @@ namespace Client.GIS
         public UC_GisPlayer()
         {
             InitializeComponent();
+            // The inner map reads these in its own Load, which runs before this control's Load.
+            uC_GisMain1.isPlayback = true;
+            uC_GisMain1.MapPageType = MapPageType.Play;
         }
 
         private bool isEnd = false;
@@ -36,8 +39,6 @@ namespace Client.GIS
         /// <param name="e"></param>
         private void UC_GisPlayer_Load(object sender, EventArgs e)
         {
-            uC_GisMain1.isPlayback = true;
-            uC_GisMain1.MapPageType = MapPageType.Play;
         }
 
         public void PlayBack(int accuracy)

@@ -79,11 +79,7 @@ namespace Client.GIS.model
             public const string camera = "camera"; // 照相机
             public const string bank = "bank"; // 建筑物
             public const string flag = "flag"; // 闪旗
-            /// <summary>
-            /// The value is "star", not an arrow name, so markers using arrowRight show the "star"
-            /// icon.
-            /// </summary>
-            public const string arrowRight = "star"; // 箭头
+            public const string arrowRight = "arrow-right"; // 箭头
         }
     }
 
