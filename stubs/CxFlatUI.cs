@@ -20,12 +20,11 @@ namespace CxFlatUI
         /// <summary>Colour of the text.</summary>
         public Color TextColor { get; set; } = Color.White;
 
-        /// <summary>Fills the button and draws the text centred.</summary>
+        /// <summary>Fills the button in the theme blue and draws the text centred.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Color back = BackColor == SystemColors.Control ? Color.FromArgb(64, 158, 255) : BackColor;
-            using (var brush = new SolidBrush(back))
+            using (var brush = new SolidBrush(Color.FromArgb(64, 158, 255)))
             {
                 e.Graphics.FillRectangle(brush, ClientRectangle);
             }
