@@ -37,9 +37,9 @@ namespace Client.GIS.Tests
         public void ShowDev2Map_PoolsDevicesWithAFix_OnlineOnlyLeavesOfflineOut()
         {
             Ui.AddDevice("show-nofix", 1, 0, 0);
+            Ui.AddDevice("show-off", 0, 30.3, 114.3);
             Ui.AddDevice("show-on", 1, 30.1, 114.1);
             Ui.AddDevice("show-alarm", 3, 30.2, 114.2);
-            Ui.AddDevice("show-off", 0, 30.3, 114.3);
             Ui.Run(() =>
             {
                 UC_GisMain gis = new UC_GisMain();
