@@ -181,6 +181,7 @@ namespace Client.GIS
             string DeviceId = oNodeModeEx.oDvsModel.szIDNO;
             object[] Param = new object[] {DeviceId };
             RunJavaScript("delMarker", Param);
+            MonitorVehicleDataPool.Remove(DeviceId);
 
         }
         /// <summary>
@@ -217,7 +218,7 @@ namespace Client.GIS
                 // the node's own stored oGPSVehicleModel.
                 MarkerModel oMarkerModel = GetMarkerModel(Lat, Lng, oNodeModeEx);
                 string scrObject = JsonHelper.ObjectToJson(oMarkerModel, false);
-                if (Lat != 0 && Lng != 0)
+                if (oMarkerModel != null && Lat != 0 && Lng != 0)
                 {
                     RunJavaScript("updateMarker", new object[] { scrObject });
                 }
@@ -321,7 +322,7 @@ namespace Client.GIS
                 List<NodeModeEx> selecList = new List<NodeModeEx>();
                 foreach (NodeModeEx node in NodeModeExList)
                 {
-                    if (node.oDeviceInfoModel != null)
+                    if (node.oDeviceInfoModel != null && node.oGPSVehicleModel != null)
                     {
                         double nWeiDu = node.oGPSVehicleModel.nWeiDu;
                         double nJingDu = node.oGPSVehicleModel.nJingDu;
@@ -649,7 +650,7 @@ namespace Client.GIS
         /// <returns></returns>
         public string GetVehileContent(double lat,double lng,NodeModeEx oNodeModeEx)
         {
-            GisContentModel oGisContentModel = Client.Comm.LocalConfig.RunConfig.GisContentModel;
+            GisContentModel oGisContentModel = Client.Comm.LocalConfig.RunConfig.GisContentModel ?? new GisContentModel();
             // The popup is HTML, so free-text device fields pass through WebUtility.HtmlEncode
             // before they are joined in.
             string content = "<div class=\"leaflet-measure-resultpopup\">"+

@@ -21,6 +21,7 @@ namespace Client.GIS
         public NodeModeEx oCureNodeModeEx = null;
 
         private GPSModel CureGPSModel = null;
+        private int surfaceIndex = 1;
 
         public UC_GisPlayer()
         {
@@ -209,7 +210,7 @@ namespace Client.GIS
                 Task task = new Task(
                     () =>
             {
-                int surfaceIndex = 1;
+                surfaceIndex = 1;
                 switch (LocalConfig.RunConfig.MapType)
                 {
                     case MapType.download_map:
@@ -262,10 +263,8 @@ namespace Client.GIS
                             double[] rel = Utils.GetCorrect(m.lat, m.lng, surfaceIndex);
                             double lat = rel[0];
                             double lng = rel[1];
-                            // Corrected coordinates are written back into the fix, so UpdatePoint
-                            // sends the same position that the line was drawn with.
-                            m.lat = lat;
-                            m.lng = lng;
+                            // The fix keeps its coordinates; UpdatePoint corrects them the same
+                            // way, so it sends the position that the line was drawn with.
                             uC_GisMain1.RunJavaScript("trackPushPoint", trackId, lng, lat);
                             shows.Add(m);
                         }
@@ -343,7 +342,8 @@ namespace Client.GIS
             }
             // The order must match trackUpdateVehicle's parameters, with longitude before latitude
             // as in trackPushPoint.
-            object[] paranObjs = new object[] { trackId, nVehiId, devName, model.lng, model.lat, model.direct, 1, devName, desc, true };
+            double[] rel = Utils.GetCorrect(model.lat, model.lng, surfaceIndex);
+            object[] paranObjs = new object[] { trackId, nVehiId, devName, rel[1], rel[0], model.direct, 1, devName, desc, true };
             uC_GisMain1.RunJavaScript("trackUpdateVehicle", paranObjs);
         }
 

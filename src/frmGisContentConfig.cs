@@ -99,8 +99,11 @@ namespace Client.GIS
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			// Unlike the load handler, this writes without a null check on GisContentModel, so it
-			// relies on the model existing by the time OK is clicked.
+			// With no saved model, a new one takes the choices.
+			if (LocalConfig.RunConfig.GisContentModel == null)
+			{
+				LocalConfig.RunConfig.GisContentModel = new Client.Comm.Model.GisContentModel();
+			}
 			LocalConfig.RunConfig.GisContentModel.Company = cbkCompany.Checked;
 			LocalConfig.RunConfig.GisContentModel.DeviceId = cbkDeviceId.Checked;
 			LocalConfig.RunConfig.GisContentModel.DeviceName = cbkDeviceName.Checked;

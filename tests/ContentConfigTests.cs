@@ -10,7 +10,7 @@ namespace Client.GIS.Tests
     public class ContentConfigTests
     {
         [Fact]
-        public void Dialog_ShowsTheSavedFlags_OkWritesTheSettingsFile()
+        public void Dialog_ShowsTheSavedFlags_OkWritesTheSettingsFile_EvenWithNoSavedFlags()
         {
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RunConfig.json");
             File.Delete(path);
@@ -33,6 +33,20 @@ namespace Client.GIS.Tests
             Assert.True(saved.GisContentModel.DeviceId);
             Assert.False(saved.GisContentModel.Speed);
             Assert.Equal(JsonHelper.ObjectToJson(LocalConfig.RunConfig), JsonHelper.ObjectToJson(saved));
+
+            LocalConfig.RunConfig.GisContentModel = null;
+            Ui.Run(() =>
+            {
+                using (frmGisContentConfig frm = new frmGisContentConfig())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Ui.Find<CheckBox>(frm, "cbkSpeed").Checked = true;
+                    Ui.Find<Button>(frm, "btnOK").PerformClick();
+                    Assert.False(frm.Visible);
+                }
+            });
+            Assert.True(JsonHelper.JsonToObject<RunConfigModel>(File.ReadAllText(path)).GisContentModel.Speed);
         }
     }
 }

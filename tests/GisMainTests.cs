@@ -34,7 +34,7 @@ namespace Client.GIS.Tests
         }
 
         [Fact]
-        public void ShowDev2Map_PoolsDevicesWithAFix_OnlineOnlyLeavesOfflineOut()
+        public void ShowDev2Map_PoolsDevicesWithAFix_OnlineOnlyTakesOfflineOut_AllBringsThemBack()
         {
             Ui.AddDevice("show-nofix", 1, 0, 0);
             Ui.AddDevice("show-off", 0, 30.3, 114.3);
@@ -45,12 +45,14 @@ namespace Client.GIS.Tests
                 UC_GisMain gis = new UC_GisMain();
                 using (Ui.Show(gis))
                 {
+                    gis.showDev2Map(true);
+                    Assert.True(Ui.WaitFor(() => new[] { "show-off", "show-on", "show-alarm" }.All(MonitorVehicleDataPool.DeviceIdExis)));
+                    Assert.False(MonitorVehicleDataPool.DeviceIdExis("show-nofix"));
                     gis.showDev2Map(false);
-                    Assert.True(Ui.WaitFor(() => MonitorVehicleDataPool.DeviceIdExis("show-on") && MonitorVehicleDataPool.DeviceIdExis("show-alarm")));
-                    Assert.False(MonitorVehicleDataPool.DeviceIdExis("show-off"));
+                    Assert.True(Ui.WaitFor(() => !MonitorVehicleDataPool.DeviceIdExis("show-off")));
+                    Assert.True(MonitorVehicleDataPool.DeviceIdExis("show-on"));
                     gis.showDev2Map(true);
                     Assert.True(Ui.WaitFor(() => MonitorVehicleDataPool.DeviceIdExis("show-off")));
-                    Assert.False(MonitorVehicleDataPool.DeviceIdExis("show-nofix"));
                 }
             });
         }
@@ -82,6 +84,9 @@ namespace Client.GIS.Tests
 
                     node.oDvsModel.nDevType = DeviceType.virtualDev;
                     Assert.DoesNotContain("MarkerMenuClick", gis.GetVehileContent(0, 0, node));
+
+                    LocalConfig.RunConfig.GisContentModel = null;
+                    Assert.Contains("&lt;b&gt;car&lt;/b&gt;</h3>", gis.GetVehileContent(0, 0, node));
                 }
             });
         }
@@ -105,8 +110,9 @@ namespace Client.GIS.Tests
         }
 
         [Fact]
-        public void OnDrawCircle_SelectsTheDevicesStrictlyInsideTheRadius()
+        public void OnDrawCircle_SelectsTheDevicesStrictlyInsideTheRadius_SkipsThoseWithNoFix()
         {
+            TreeNodeDataPool.Add(NodeType.mediaDevice, new NodeModeEx { oDvsModel = new DvsModel { szIDNO = "circle-nogps" }, oDeviceInfoModel = new DeviceInfoModel() });
             Ui.AddDevice("circle-near", 1, 10.0, 10.001);
             Ui.AddDevice("circle-far", 1, 10.0, 10.01);
             double nearDistance = Utils.Distance(10.0, 10.0, 10.001, 10.0);

@@ -48,11 +48,10 @@ namespace Client.GIS.Tests
         }
 
         [Fact]
-        public void Play_SortsAndCorrectsTheTrack_ASingleFixStartsNoTimer()
+        public void Play_SortsTheTrackAndCorrectsNoFixTwice_ASingleFixStartsNoTimer()
         {
             LocalConfig.RunConfig.MapType = MapType.kingstonDigital;
             GPSModel a = Fix(30.5, 114.3, 10, 2), b = Fix(30.6, 114.4, 10, 0), c = Fix(30.7, 114.5, 10, 1);
-            double[] corrected = Utils.GetCorrect(30.6, 114.4, 2);
             NodeModeEx node = Ui.AddDevice("track-1", 1, 30.5, 114.3);
             GPSModel single = Fix(30.5, 114.3, 10, 0);
             Ui.Run(() =>
@@ -66,8 +65,10 @@ namespace Client.GIS.Tests
                     Assert.True(Ui.WaitFor(() => timer.Enabled));
                     timer.Stop();
                     Assert.Equal(new[] { b, c, a }, player.GpsModelList);
-                    Assert.Equal(corrected[0], b.lat, 9);
-                    Assert.Equal(corrected[1], b.lng, 9);
+                    player.Play();
+                    Assert.True(Ui.WaitFor(() => timer.Enabled));
+                    timer.Stop();
+                    Assert.Equal((30.6, 114.4), (b.lat, b.lng));
 
                     player.oCureNodeModeEx = node;
                     player.GpsModelList = new List<GPSModel> { single };

@@ -19,6 +19,20 @@ namespace Client.DataPool
         }
 
         /// <summary>
+        /// 设备已从地图上删除
+        /// </summary>
+        public static void Remove(string devId)
+        {
+            lock (vehicleDic)
+            {
+                if (devId != null)
+                {
+                    vehicleDic.Remove(devId);
+                }
+            }
+        }
+
+        /// <summary>
         /// 设备是否已在地图上
         /// </summary>
         public static bool DeviceIdExis(string devId)
