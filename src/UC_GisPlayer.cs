@@ -83,28 +83,28 @@ namespace Client.GIS
                     keyValue.value = item.gpsTime.ToString();
                     displayList.Add(keyValue);
 
-                    string remindTime = "";
-                    string leaveDisplay = "0";
+                    string totalTime = "";
+                    string mileageDisplay = "0";
                     if (item == startModel)
                     {
-                        MarkerModel markerModel1 = GetMarkerModel(rel[0], rel[1], "star", "#ffffff", false, "0", "0", item);
+                        MarkerModel startMarkerModel = GetMarkerModel(rel[0], rel[1], "star", "#ffffff", false, "0", "0", item);
                         // The id is replaced so that the start marker and the end marker ("e_")
                         // are tied to this track and do not clash.
-                        markerModel1.devId = "s_" + trackId.ToString();
-                        string markerStr1 = JsonHelper.ObjectToJson(markerModel1);
-                        uC_GisMain1.RunJavaScript("addMarker", markerStr1);
+                        startMarkerModel.devId = "s_" + trackId.ToString();
+                        string startMarkerStr = JsonHelper.ObjectToJson(startMarkerModel);
+                        uC_GisMain1.RunJavaScript("addMarker", startMarkerStr);
                     }
                     else
                     {
                         //总停车时间
-                        KeyValue keyValue1 = new KeyValue();   //初始化类
-                        keyValue1.key = LanguageParse.GetContentByKey("27090") + ":"; //"总停车时间：";
-                        remindTime = Utils.ExecDateDiff(item.gpsTime, startModel.gpsTime);
-                        keyValue1.value = remindTime;
-                        displayList.Add(keyValue1);
+                        KeyValue totalTimeKeyValue = new KeyValue();   //初始化类
+                        totalTimeKeyValue.key = LanguageParse.GetContentByKey("27090") + ":"; //"总停车时间：";
+                        totalTime = Utils.ExecDateDiff(item.gpsTime, startModel.gpsTime);
+                        totalTimeKeyValue.value = totalTime;
+                        displayList.Add(totalTimeKeyValue);
 
-                        KeyValue keyValue2 = new KeyValue();   //初始化类
-                        keyValue2.key = LanguageParse.GetContentByKey("39631") + ":"; //"行驶里程";
+                        KeyValue mileageKeyValue = new KeyValue();   //初始化类
+                        mileageKeyValue.key = LanguageParse.GetContentByKey("39631") + ":"; //"行驶里程";
                         if (preModel == null)
                         {
                             preModel = startModel;
@@ -118,15 +118,15 @@ namespace Client.GIS
                         // text. For example, 0.25 shows as "250.00" and 1.5 shows as "1.50".
                         if (sum < 1)
                         {
-                            leaveDisplay = Convert.ToDouble(sum * 1000.0).ToString("0.00") + " " + LanguageParse.GetContentByKey("69510");
+                            mileageDisplay = Convert.ToDouble(sum * 1000.0).ToString("0.00") + " " + LanguageParse.GetContentByKey("69510");
                         }
                         else
                         {
-                            leaveDisplay = Convert.ToDouble(sum).ToString("0.00") + " " + LanguageParse.GetContentByKey("39037");
+                            mileageDisplay = Convert.ToDouble(sum).ToString("0.00") + " " + LanguageParse.GetContentByKey("39037");
                         }
 
-                        keyValue2.value = leaveDisplay;
-                        displayList.Add(keyValue2);
+                        mileageKeyValue.value = mileageDisplay;
+                        displayList.Add(mileageKeyValue);
                         preModel = item;
                     }
                     // The last fix gets the end marker with the final distance and elapsed time.
@@ -134,10 +134,10 @@ namespace Client.GIS
                     // and an empty time.
                     if (item == GpsModelList.Last())
                     {
-                        MarkerModel markerModel2 = GetMarkerModel(rel[0], rel[1], "flag", "#ffffff", true, leaveDisplay, remindTime, item);
-                        markerModel2.devId = "e_" + trackId.ToString();
-                        string markerStr2 = JsonHelper.ObjectToJson(markerModel2);
-                        uC_GisMain1.RunJavaScript("addMarker", markerStr2);
+                        MarkerModel endMarkerModel = GetMarkerModel(rel[0], rel[1], "flag", "#ffffff", true, mileageDisplay, totalTime, item);
+                        endMarkerModel.devId = "e_" + trackId.ToString();
+                        string endMarkerStr = JsonHelper.ObjectToJson(endMarkerModel);
+                        uC_GisMain1.RunJavaScript("addMarker", endMarkerStr);
                     }
 
                     string strJosn = JsonHelper.ObjectToJson(displayList);
@@ -165,10 +165,10 @@ namespace Client.GIS
             }
         }
 
-        private MarkerModel GetMarkerModel(double lat, double lng, string icon, string icoColor, bool isEnd, string mileage, string totalTime, GPSModel oNodeModeEx)
+        private MarkerModel GetMarkerModel(double lat, double lng, string icon, string icoColor, bool isEnd, string mileage, string totalTime, GPSModel oGpsModel)
         {
-            if (oNodeModeEx == null) return null;
-            string devID = oNodeModeEx.devId;
+            if (oGpsModel == null) return null;
+            string devID = oGpsModel.devId;
             MarkerModel markerModel = new MarkerModel();
             markerModel.lat = lat;
             markerModel.lng = lng;
@@ -182,7 +182,7 @@ namespace Client.GIS
             markerModel.tipText = devName;
             markerModel.mColor = "blue";
             string popupText = "<div class=\"leaflet-measure-resultpopup\"><h3>" + devName + "</h3>";
-            popupText += "<p>" + LanguageParse.GetContentByKey("1007") + ":" + oNodeModeEx.gpsTime.ToString() + "</p>";	//"GPS时间:" 
+            popupText += "<p>" + LanguageParse.GetContentByKey("1007") + ":" + oGpsModel.gpsTime.ToString() + "</p>";	//"GPS时间:" 
             if (isEnd)
             {
                 popupText += "<p>" + LanguageParse.GetContentByKey("39631") + ":" + mileage + "</p>";	//"行驶里程" 
