@@ -129,20 +129,17 @@ namespace Client.GIS
         {
             if (oNodeModeEx == null)
                 return null;
-            string devId = oNodeModeEx.oDvsModel.szIDNO;
-
             MarkerModel oMarkerModel = new MarkerModel();
             oMarkerModel.lat = lat;
             oMarkerModel.lng = lng;
-            oMarkerModel.devId = devId;
+            oMarkerModel.devId = oNodeModeEx.oDvsModel.szIDNO;
             oMarkerModel.devName = oNodeModeEx.oDvsModel.szName;
             oMarkerModel.ico = "user";
             oMarkerModel.spin = false;
             oMarkerModel.icoColor = "#ffffff";
             oMarkerModel.permanent = true;
             oMarkerModel.tipText = oNodeModeEx.oDvsModel.szName;
-            string VehileHtml = GetVehileContent(lat, lng,oNodeModeEx);
-            oMarkerModel.popuText = VehileHtml;
+            oMarkerModel.popuText = GetVehileContent(lat, lng,oNodeModeEx);
             // nOnline 1 gives a blue marker and 0 a light grey one. Any other value gets the red,
             // spinning warning style, which is why SetVechileAlarm sets it to 3.
             if (oNodeModeEx.oDvsModel.nOnline == 1)
@@ -179,8 +176,7 @@ namespace Client.GIS
         public void DelVechile(NodeModeEx oNodeModeEx)
         {
             string DeviceId = oNodeModeEx.oDvsModel.szIDNO;
-            object[] Param = new object[] {DeviceId };
-            RunJavaScript("delMarker", Param);
+            RunJavaScript("delMarker", new object[] { DeviceId });
             MonitorVehicleDataPool.Remove(DeviceId);
 
         }
@@ -192,8 +188,7 @@ namespace Client.GIS
             string DeviceId = oNodeModeEx.oDvsModel.szIDNO;
             // Centring always uses zoom level 13.
             int zoom = 13;
-            object[] Param = new object[] { DeviceId, zoom };
-            RunJavaScript("markerPan", Param);
+            RunJavaScript("markerPan", new object[] { DeviceId, zoom });
 
         }
         /// <summary>

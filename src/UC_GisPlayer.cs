@@ -91,8 +91,7 @@ namespace Client.GIS
                         // The id is replaced so that the start marker and the end marker ("e_")
                         // are tied to this track and do not clash.
                         startMarkerModel.devId = "s_" + trackId.ToString();
-                        string startMarkerStr = JsonHelper.ObjectToJson(startMarkerModel);
-                        uC_GisMain1.RunJavaScript("addMarker", startMarkerStr);
+                        uC_GisMain1.RunJavaScript("addMarker", JsonHelper.ObjectToJson(startMarkerModel));
                     }
                     else
                     {
@@ -118,11 +117,11 @@ namespace Client.GIS
                         // text. For example, 0.25 shows as "250.00" and 1.5 shows as "1.50".
                         if (sum < 1)
                         {
-                            mileageDisplay = Convert.ToDouble(sum * 1000.0).ToString("0.00") + " " + LanguageParse.GetContentByKey("69510");
+                            mileageDisplay = (sum * 1000.0).ToString("0.00") + " " + LanguageParse.GetContentByKey("69510");
                         }
                         else
                         {
-                            mileageDisplay = Convert.ToDouble(sum).ToString("0.00") + " " + LanguageParse.GetContentByKey("39037");
+                            mileageDisplay = sum.ToString("0.00") + " " + LanguageParse.GetContentByKey("39037");
                         }
 
                         mileageKeyValue.value = mileageDisplay;
@@ -136,13 +135,10 @@ namespace Client.GIS
                     {
                         MarkerModel endMarkerModel = GetMarkerModel(rel[0], rel[1], "flag", "#ffffff", true, mileageDisplay, totalTime, item);
                         endMarkerModel.devId = "e_" + trackId.ToString();
-                        string endMarkerStr = JsonHelper.ObjectToJson(endMarkerModel);
-                        uC_GisMain1.RunJavaScript("addMarker", endMarkerStr);
+                        uC_GisMain1.RunJavaScript("addMarker", JsonHelper.ObjectToJson(endMarkerModel));
                     }
 
-                    string strJosn = JsonHelper.ObjectToJson(displayList);
-
-                    uC_GisMain1.RunJavaScript("AddTrackPoint", trackId, rel[0], rel[1], gisTime, strJosn);
+                    uC_GisMain1.RunJavaScript("AddTrackPoint", trackId, rel[0], rel[1], gisTime, JsonHelper.ObjectToJson(displayList));
                 }
 
                 UISync.Execute(() =>
@@ -159,8 +155,7 @@ namespace Client.GIS
                     panModel.lng = c[1];
                     panModel.level = 16;
 
-                    string panModelStr = JsonHelper.ObjectToJson(panModel);
-                    uC_GisMain1.RunJavaScript("pan", panModelStr);
+                    uC_GisMain1.RunJavaScript("pan", JsonHelper.ObjectToJson(panModel));
                 });
             }
         }
@@ -343,8 +338,7 @@ namespace Client.GIS
             // The order must match trackUpdateVehicle's parameters, with longitude before latitude
             // as in trackPushPoint.
             double[] rel = Utils.GetCorrect(model.lat, model.lng, surfaceIndex);
-            object[] paranObjs = new object[] { trackId, nVehiId, devName, rel[1], rel[0], model.direct, 1, devName, desc, true };
-            uC_GisMain1.RunJavaScript("trackUpdateVehicle", paranObjs);
+            uC_GisMain1.RunJavaScript("trackUpdateVehicle", trackId, nVehiId, devName, rel[1], rel[0], model.direct, 1, devName, desc, true);
         }
 
         class testModel
