@@ -134,7 +134,7 @@ namespace Client.GIS
             oMarkerModel.lng = lng;
             oMarkerModel.devId = oNodeModeEx.oDvsModel.szIDNO;
             oMarkerModel.devName = oNodeModeEx.oDvsModel.szName;
-            oMarkerModel.ico = "user";
+            oMarkerModel.ico = MarkerModel.icon.user;
             oMarkerModel.spin = false;
             oMarkerModel.icoColor = "#ffffff";
             oMarkerModel.permanent = true;
@@ -155,7 +155,7 @@ namespace Client.GIS
                 oMarkerModel.icoColor = "#ffffff";
                 oMarkerModel.mColor = "red";
                 oMarkerModel.spin = true;
-                oMarkerModel.ico = "warning";
+                oMarkerModel.ico = MarkerModel.icon.warning;
             }
             return oMarkerModel;
         }

@@ -133,7 +133,7 @@ namespace Client.GIS
                     // and an empty time.
                     if (item == GpsModelList.Last())
                     {
-                        MarkerModel endMarkerModel = GetMarkerModel(rel[0], rel[1], "flag", "#ffffff", true, mileageDisplay, totalTime, item);
+                        MarkerModel endMarkerModel = GetMarkerModel(rel[0], rel[1], MarkerModel.icon.flag, "#ffffff", true, mileageDisplay, totalTime, item);
                         endMarkerModel.devId = "e_" + trackId.ToString();
                         uC_GisMain1.RunJavaScript("addMarker", JsonHelper.ObjectToJson(endMarkerModel));
                     }
